@@ -8,11 +8,13 @@ public class FileComTest : IDisposable
 {
 	private string p_dir = Directory.CreateTempSubdirectory().FullName;
 
+	// removes the temp folder
 	public void Dispose()
 	{
 		Directory.Delete(p_dir, true);
 	}
 
+	// a missing file is created and written through its stream
 	[Fact]
 	public void OpenCreatesMissingFileWritable()
 	{
@@ -26,6 +28,7 @@ public class FileComTest : IDisposable
 		Assert.Equal((FileAttributes)0, fc.getFA());
 	}
 
+	// a ReadOnly file is opened for reading only
 	[Fact]
 	public void OpenReadOnlyFileForReadingOnly()
 	{
@@ -40,6 +43,7 @@ public class FileComTest : IDisposable
 		fc.Close();
 	}
 
+	// a path that can't be opened gives false
 	[Fact]
 	public void OpenFailsInMissingFolder()
 	{
@@ -47,6 +51,7 @@ public class FileComTest : IDisposable
 		Assert.False(fc.Open());
 	}
 
+	// attributes: 0 when missing, the file's own when it exists
 	[Fact]
 	public void AttributeOfMissingAndExistingFile()
 	{
@@ -57,6 +62,7 @@ public class FileComTest : IDisposable
 		Assert.Equal(File.GetAttributes(path), fc.getAttribute());
 	}
 
+	// base name without folders and extension, "" for empty or null
 	[Fact]
 	public void BaseFileName()
 	{
