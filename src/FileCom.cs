@@ -40,7 +40,7 @@ namespace FileCommon
             if (File.Exists(p_FileName))
 			// 파일 경로에 맞는 파일 속성을 반환한다. 
                 return File.GetAttributes(p_FileName);
-            return (FileAttributes)0;
+            return 0;
 		}
 
 		// opening the file  
